@@ -15,7 +15,7 @@ namespace BlazorApp1.Client.Pages
     {
         private WeatherForecast[] forecasts;
 
-        protected override void BuildRenderTree(Microsoft.AspNetCore.Components.RenderTree.RenderTreeBuilder builder)
+        protected override void BuildRenderTree(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder builder)
         {
             builder.AddMarkupContent(0, "<h1>Weather forecast</h1>\r\n\r\n");
             builder.AddMarkupContent(1, "<p>This component demonstrates fetching data from the server.</p>\r\n\r\n");
