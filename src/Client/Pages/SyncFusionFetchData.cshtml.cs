@@ -20,7 +20,7 @@ namespace BlazorApp1.Client.Pages
             builder.AddMarkupContent(0, "<h1>Weather forecast</h1>\r\n\r\n");
             builder.AddMarkupContent(1, "<p>This component demonstrates fetching data from the server.</p>\r\n\r\n");
             builder.OpenComponent<Syncfusion.EJ2.Blazor.Grids.EjsGrid<WeatherForecast>>(2);
-            builder.AddAttribute(3, "DataSource", (object)forecasts);
+            builder.AddAttribute(3, "DataSource", forecasts);
             builder.AddAttribute(4, "AllowPaging", true);
             builder.AddAttribute(5, "ChildContent", (Microsoft.AspNetCore.Components.RenderFragment)((builder2) => {
                 builder2.AddMarkupContent(6, "\r\n    ");
